@@ -1,6 +1,6 @@
 using UnityEngine;
 using System.Collections;
-using AdmobAds;
+using static AdmobAds;
 using UnityEngine.UI;
 using UnityEngine.Analytics;
 using UnityEngine.Advertisements;

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+/// <summary>
+/// Sits on each bike. GameManager sets ChangeSpeed per stage and for nitro, reads score for the
+/// third star, and sets CheckCheckPoint before reloading for a checkpoint retry.
+/// </summary>
+public class Motorcycle_Controller : MonoBehaviour
+{
+    public static float ChangeSpeed = 50;
+    public static int score = 0;
+    public static int CheckCheckPoint = 0;
+    private float LastAngle;
+    private float Turned;
+
+    void Start()
+    {
+        if (CheckCheckPoint == 1)
+        {
+            transform.position = Checkpoint.CheckPointPosition;
+            CheckCheckPoint = 0;
+        }
+        LastAngle = transform.eulerAngles.z;
+    }
+
+    void Update()
+    {
+        // Rides forward at ChangeSpeed units a second.
+        transform.position = new Vector3(transform.position.x + (ChangeSpeed * Time.deltaTime), transform.position.y, transform.position.z);
+
+        // Adds up the turn about z since the last frame, the short way round; every full turn,
+        // either way, is one trick.
+        float Delta = transform.eulerAngles.z - LastAngle;
+        if (Delta > 180)
+            Delta -= 360;
+        if (Delta < -180)
+            Delta += 360;
+        Turned += Delta;
+        LastAngle = transform.eulerAngles.z;
+        if (Turned >= 360 || Turned <= -360)
+        {
+            score++;
+            Turned = 0;
+        }
+    }
+}
