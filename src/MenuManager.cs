@@ -207,8 +207,6 @@ public class MenuManager : MonoBehaviour
         LoadingPanel.SetActive(false);
         CashCutterCoundObject.SetActive(false);
         NotEnoughMoney.SetActive(false);
-        // Every menu load writes Unlock2 to 0, before the bike screen reads it.
-        PlayerPrefs.SetInt("Unlock2", 0);
 		TrialBike.SetActive(true);
         DirtBike.SetActive(false);
         YellowBiek.SetActive(false);
@@ -274,10 +272,10 @@ public class MenuManager : MonoBehaviour
         // 60-slot array.
         int T1 = 0;
 
-        for (int i = 0; i < Stars.Length; i++)
+        for (int i = 0; i < Stars.Length / 3; i++)
         {
-            // A stored value of 1, 2 or 3 lights that many of the stage's slots. A value of 0 or a
-            // missing key lights none.
+            // A stored value of 1 or 2 lights that many of the stage's slots, and 3 or more lights
+            // all three. A value of 0 or a missing key lights none.
             if (PlayerPrefs.GetInt("SStar" + (i + 1).ToString()) >= 1)
             {
                 Stars[T1].SetActive(true);
@@ -290,7 +288,7 @@ public class MenuManager : MonoBehaviour
             }
             if (T1 < 59)
                 T1 = T1 + 1;
-            if (PlayerPrefs.GetInt("SStar" + (i + 1).ToString()) == 3)
+            if (PlayerPrefs.GetInt("SStar" + (i + 1).ToString()) >= 3)
             {
                 Stars[T1].SetActive(true);
             }
@@ -302,7 +300,7 @@ public class MenuManager : MonoBehaviour
         // three-slots-per-stage layout as above.
         int T2 = 0;
 
-        for (int i = 0; i < Stars2.Length; i++)
+        for (int i = 0; i < Stars2.Length / 3; i++)
         {
             if (PlayerPrefs.GetInt("SStar" + (i + 21).ToString()) >= 1)
             {
@@ -316,7 +314,7 @@ public class MenuManager : MonoBehaviour
             }
             if (T2 < 59)
                 T2 = T2 + 1;
-            if (PlayerPrefs.GetInt("SStar" + (i + 21).ToString()) == 3)
+            if (PlayerPrefs.GetInt("SStar" + (i + 21).ToString()) >= 3)
             {
                 Stars2[T2].SetActive(true);
             }
@@ -327,7 +325,7 @@ public class MenuManager : MonoBehaviour
         // The third world reads the stars of stages 41 onward, with the same layout.
         int T3 = 0;
 
-        for (int i = 0; i < Stars3.Length; i++)
+        for (int i = 0; i < Stars3.Length / 3; i++)
         {
             if (PlayerPrefs.GetInt("SStar" + (i + 41).ToString()) >= 1)
             {
@@ -341,7 +339,7 @@ public class MenuManager : MonoBehaviour
             }
             if (T3 < 59)
                 T3 = T3 + 1;
-            if (PlayerPrefs.GetInt("SStar" + (i + 41).ToString()) == 3)
+            if (PlayerPrefs.GetInt("SStar" + (i + 41).ToString()) >= 3)
             {
                 Stars3[T3].SetActive(true);
             }
