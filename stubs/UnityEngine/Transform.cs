@@ -104,8 +104,7 @@ namespace UnityEngine
 
         static float Degrees(double radians)
         {
-            double d = radians * 180 / Math.PI;
-            return (float)(d < 0 ? d + 360 : d);
+            return (float)((radians * 180 / Math.PI + 360) % 360);
         }
     }
 
