@@ -170,7 +170,7 @@ public static class Host
                 Console.WriteLine("  " + o.name + State(o, true));
     }
 
-    public static void Show(GameObject o)
+    static void Show(GameObject o)
     {
         Console.WriteLine(o.name + (o.activeSelf ? "" : " (inactive)") + ", tag " + o.tag + ", position " + o.transform.position
             + ", rotation " + o.transform.eulerAngles + ", scale " + o.transform.localScale + State(o, false));

@@ -8,7 +8,7 @@ using System.IO;
 
 namespace UnityEngine
 {
-    public enum NetworkReachability { NotReachable, ReachableViaCarrierDataNetwork, ReachableViaLocalAreaNetwork }
+    public enum NetworkReachability { NotReachable, ReachableViaLocalAreaNetwork }
 
     public static class Application
     {
@@ -219,7 +219,7 @@ namespace UnityEngine
         }
     }
 
-    public enum BlendWeights { OneBone, TwoBones, FourBones }
+    public enum BlendWeights { OneBone }
 
     public static class QualitySettings
     {
