@@ -29,13 +29,14 @@ public class Motorcycle_Controller : MonoBehaviour
 
         // Adds up the turn about z since the last frame, the short way round; every full turn,
         // either way, is one trick.
-        float Delta = transform.eulerAngles.z - LastAngle;
+        float Angle = transform.eulerAngles.z;
+        float Delta = Angle - LastAngle;
         if (Delta > 180)
             Delta -= 360;
         if (Delta < -180)
             Delta += 360;
         Turned += Delta;
-        LastAngle = transform.eulerAngles.z;
+        LastAngle = Angle;
         if (Turned >= 360 || Turned <= -360)
         {
             score++;
