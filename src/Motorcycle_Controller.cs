@@ -9,6 +9,7 @@ public class Motorcycle_Controller : MonoBehaviour
     public static float ChangeSpeed = 50;
     public static int score = 0;
     public static int CheckCheckPoint = 0;
+    private float Speed;
     private float LastAngle;
     private float Turned;
 
@@ -19,13 +20,22 @@ public class Motorcycle_Controller : MonoBehaviour
             transform.position = Checkpoint.CheckPointPosition;
             CheckCheckPoint = 0;
         }
+        Speed = ChangeSpeed;
         LastAngle = transform.eulerAngles.z;
     }
 
     void Update()
     {
-        // Rides forward at ChangeSpeed units a second.
-        transform.position = new Vector3(transform.position.x + (ChangeSpeed * Time.deltaTime), transform.position.y, transform.position.z);
+        // Rides forward; the speed follows ChangeSpeed as a motor pulls, by at most 100 units a
+        // second each second.
+        float Pull = 100 * Time.deltaTime;
+        if (ChangeSpeed - Speed > Pull)
+            Speed += Pull;
+        else if (Speed - ChangeSpeed > Pull)
+            Speed -= Pull;
+        else
+            Speed = ChangeSpeed;
+        transform.position = new Vector3(transform.position.x + (Speed * Time.deltaTime), transform.position.y, transform.position.z);
 
         // Adds up the turn about z since the last frame, the short way round; every full turn,
         // either way, is one trick.

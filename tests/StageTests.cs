@@ -207,7 +207,7 @@ public class StageTests : GameTest
     }
 
     [Fact]
-    public void Job20_NitroAddsThirtyWhileTheBarDrains()
+    public void Job20_NitroBurstsAndRidesThirtyFasterWhileTheBarDrains()
     {
         Stage(1);
         GameManager game = Find<GameManager>();
@@ -216,15 +216,23 @@ public class StageTests : GameTest
         Assert.Equal(10060, Motorcycle_Controller.ChangeSpeed);
         Wait(0.6f);
         Assert.Equal(90, Motorcycle_Controller.ChangeSpeed);
+        Transform bike = Object("Bike").transform;
+        // The burst is a moment's lift, not a leap past the finish.
+        Assert.InRange(bike.position.x, 40, 60);
+        float x = bike.position.x;
         float fill = game.NitroImage.fillAmount;
         Wait(0.2f);
         Assert.True(game.NitroImage.fillAmount < fill);
+        Assert.InRange(bike.position.x - x, 0.2f * 90, 0.2f * 105);
         game.NormalSpeed();
         Assert.Equal(60, Motorcycle_Controller.ChangeSpeed);
         Assert.False(game.Nitro.activeSelf);
         fill = game.NitroImage.fillAmount;
-        Wait(0.2f);
+        Wait(0.5f);
         Assert.True(game.NitroImage.fillAmount > fill);
+        x = bike.position.x;
+        Wait(0.2f);
+        Assert.InRange(bike.position.x - x, 0.2f * 59, 0.2f * 61);
     }
 
     [Fact]
