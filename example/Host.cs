@@ -164,7 +164,8 @@ public static class Host
 
     public static void Show()
     {
-        Console.WriteLine("scene " + Application.loadedLevel + ", timeScale " + Time.timeScale + ", quality " + QualitySettings.GetQualityLevel());
+        Console.WriteLine("scene " + Application.loadedLevel + ", timeScale " + Time.timeScale + ", quality " + QualitySettings.GetQualityLevel()
+            + ", fog " + (RenderSettings.fog ? "on" : "off") + ", skybox " + (RenderSettings.skybox == null ? "none" : RenderSettings.skybox.name));
         foreach (GameObject o in GameObject.Scene)
             if (o.activeSelf)
                 Console.WriteLine("  " + o.name + State(o, true));

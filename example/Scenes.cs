@@ -29,6 +29,13 @@ public static class Scenes
         { "ModeSelectedImage", typeof(RectTransform) }
     };
 
+    // The placeholders that a scene file holds hidden and no script hides at its start.
+    static HashSet<string> Hidden = new HashSet<string>
+    {
+        "WaterSection", "OffRoad", "Galaxy", "Lava", "Next1", "Next2", "Next3", "Back1", "Back2", "Back3",
+        "CustomAdPanel", "CoinSound", "Hand", "TutorialPanels"
+    };
+
     public static void Loading()
     {
         if (Splash)
@@ -139,6 +146,8 @@ public static class Scenes
             return Component(o, type);
         if (LookedUp.ContainsKey(name))
             Component(o, LookedUp[name]);
+        if (Hidden.Contains(name.Split('[')[0]))
+            o.SetActive(false);
         return o;
     }
 

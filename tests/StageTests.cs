@@ -60,6 +60,8 @@ public class StageTests : GameTest
     {
         Stage(1);
         GameManager game = Find<GameManager>();
+        Assert.False(Active("CustomAdPanel"));
+        Assert.DoesNotContain(Find<Tutorial>().Hand, h => h.activeSelf);
         Touch("BodyTrigger", "Finish");
         Wait(9);
         Assert.Equal(1, PlayerPrefs.GetInt("L2"));
@@ -79,6 +81,7 @@ public class StageTests : GameTest
         Wait(0.1f);
         Assert.Equal(1, Application.loadedLevel);
         Assert.True(Active("WaterSection"));
+        Assert.False(Active("OffRoad") || Active("Next1"));
         Assert.False(Find<MenuManager>().Lock[0].activeSelf);
     }
 
