@@ -24,6 +24,7 @@ public class GameManager : MonoBehaviour {
 	public static int CheckNitroCall=1;
 	public static int CheckCamera=1;
 	int CheckJump=0;
+	int CheckRunOver=0;
 	 
 	public Material SkyGreen;	
 	public Material SkyBrown;
@@ -230,9 +231,10 @@ public class GameManager : MonoBehaviour {
 		}
 			
 
-		// This runs for the tutorial too, after all worlds were disabled. CheckWold must be
-		// between 1 and Worlds.Length.
-		Worlds [MenuManager.CheckWold - 1].SetActive (true);
+		// The tutorial keeps the world it picked above. CheckWold must be between 1 and
+		// Worlds.Length.
+		if (MenuManager.CheckStage-1 !=60)
+			Worlds [MenuManager.CheckWold - 1].SetActive (true);
 		if (MenuManager.CheckWold == 1) {
 			RenderSettings.fog=false;
 			RenderSettings.skybox=SkyBrown;}
@@ -396,23 +398,26 @@ public class GameManager : MonoBehaviour {
 			Application.targetFrameRate=50;
 		}
 		// The flag is polled every frame and cleared as soon as its coroutine starts, so each
-		// completion or crash is handled once.
+		// completion or crash is handled once. The run timer then stops, so StoreTime keeps the
+		// run time.
 		if (BodyTrigger.CheckCompleteOrDie==1) {
 			BodyTrigger.CheckCompleteOrDie=0;
+			CheckRunOver=1;
 			StartCoroutine(ShowComplete ());
 		} else if (BodyTrigger.CheckCompleteOrDie==2){
+			CheckRunOver=1;
 			StartCoroutine(ShowSaveMe ());
 			BodyTrigger.CheckCompleteOrDie=0;
 
 
-		} else
+		} else if (CheckRunOver==0)
 		{
 
-			// After a checkpoint retry CheckFirstTimePlayed is 1, and the label shows raw
-			// Time.time instead of time since load.
+			// After a checkpoint retry CheckFirstTimePlayed is 1, and the label goes on from the
+			// run time at the crash, which StoreTime still holds.
 			if(Checkpoint.CheckFirstTimePlayed==1)
 			{
-				CheckPointTime=Time.time;
+				CheckPointTime=StoreTime+Time.time-TimeSincesLevelLoadHoa;
 				PlayTime.text=CheckPointTime.ToString ("F2")+"";
 			}
 			else
@@ -479,33 +484,33 @@ public class GameManager : MonoBehaviour {
 				PlayerPrefs.SetInt("L"+(I+1).ToString(),1);
 			}
 		}
-		// The local flag is set before reporting, so each achievement is attempted at most once
-		// per saved profile.
+		// The local flag is set only when the achievement is reported, so one earned while signed
+		// out is reported on a later completion.
 		if (MenuManager.CheckStage==20 && PlayerPrefs.GetInt("Water_Achievement")!=1){
-			PlayerPrefs.SetInt ("Water_Achievement",1);
 			// Unlock the achievement with the given achievement ID
 			if (Social.localUser.authenticated) {
+				PlayerPrefs.SetInt ("Water_Achievement",1);
 				PlayGamesPlatform.Instance.ReportProgress ("ACHIEVEMENT_ID_WATER", 100.0, (bool success) => {});
 			}
 		}
 		if (MenuManager.CheckStage==40 && PlayerPrefs.GetInt("Forest_Achievement")!=1){
-			PlayerPrefs.SetInt ("Forest_Achievement",1);
 			// Unlock the achievement with the given achievement ID
 			if (Social.localUser.authenticated) {
+				PlayerPrefs.SetInt ("Forest_Achievement",1);
 				PlayGamesPlatform.Instance.ReportProgress ("ACHIEVEMENT_ID_FOREST", 100.0, (bool success) => {});
 			}
 		}
 		if (MenuManager.CheckStage==60 && PlayerPrefs.GetInt("Galaxy_Achievement")!=1){
-			PlayerPrefs.SetInt ("Galaxy_Achievement",1);
 			// Unlock the achievement with the given achievement ID
 			if (Social.localUser.authenticated) {
+				PlayerPrefs.SetInt ("Galaxy_Achievement",1);
 				PlayGamesPlatform.Instance.ReportProgress ("ACHIEVEMENT_ID_GALAXY", 100.0, (bool success) => {});
 			}
 		}
 		if (MenuManager.CheckStage==61 && PlayerPrefs.GetInt("Tutorial_Achievement")!=1){
-			PlayerPrefs.SetInt ("Tutorial_Achievement",1);
 			// Unlock the achievement with the given achievement ID
 			if (Social.localUser.authenticated) {
+				PlayerPrefs.SetInt ("Tutorial_Achievement",1);
 				PlayGamesPlatform.Instance.ReportProgress ("ACHIEVEMENT_ID_TUTORIAL", 100.0, (bool success) => {});
 			}
 		}
@@ -538,18 +543,20 @@ public class GameManager : MonoBehaviour {
 		while (n <=60) {
 			if (MenuManager.CheckStage==n) {
 				TempTime = PlayerPrefs.GetFloat ("STime"+n.ToString());
+				PlayerPrefs.SetInt("TStar",PlayerPrefs.GetInt("TStar") - PlayerPrefs.GetInt("SStar"+n.ToString ()));
 				// The saved star count only rises to i, never falls. The score star is then added
-				// on top of the saved value.
+				// when this run's i + 1 beats the saved value.
 				if(PlayerPrefs.GetInt("SStar"+n.ToString ())<=i)
 				{
 					PlayerPrefs.SetInt("SStar"+n.ToString (),i);
 				}
-				if(i2==1)
+				if(i2==1 && PlayerPrefs.GetInt("SStar"+n.ToString ())<=i)
 				{
 					PlayerPrefs.SetInt("SStar"+n.ToString (),PlayerPrefs.GetInt("SStar"+n.ToString ()) + 1);
 				}
+				if(PlayerPrefs.GetFloat("STime"+n.ToString ())>=StoreTime || PlayerPrefs.GetFloat("STime"+n.ToString ())==0)
 				{
-					PlayerPrefs.SetFloat("STime"+n.ToString (),FinishTime);
+					PlayerPrefs.SetFloat("STime"+n.ToString (),StoreTime);
 				}
 
 				if(MenuManager.CheckStage==1 && PlayerPrefs.GetInt ("FirstTimeFirstLevel")!=1)
@@ -561,8 +568,8 @@ public class GameManager : MonoBehaviour {
 				{
 					LastTime.text="Best Time          "+(FinishTime - UnityEngine.Random.Range (2, 7)).ToString("F2")+"";
 				}
-				// TStar adds this stage's saved stars each time it completes, so replays add to it
-				// again.
+				// TStar took this stage's saved stars off above and adds them back, so a replay adds
+				// only what it improves.
 				PlayerPrefs.SetInt("TStar",PlayerPrefs.GetInt("TStar") + PlayerPrefs.GetInt("SStar"+n.ToString ()));
 			}
 			n++;
@@ -936,7 +943,8 @@ public class GameManager : MonoBehaviour {
 			NitroImage.fillAmount -=0.004f;
 			if(NitroImage.fillAmount <=0.03f)
 			{
-				Nitro.SetActive(false);
+				// An empty bar ends the nitro as letting go does.
+				NormalSpeed();
 				NitroImage.fillAmount=0;
 				break;
 			}
@@ -950,6 +958,9 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public void NormalSpeed()
 	{
+		// Letting go after the bar ran empty finds the nitro ended already.
+		if(CheckNitroCall==1)
+			return;
 		CheckNitroCall = 1;
 		StartCoroutine (FillNitro ());
 	}
@@ -1060,15 +1071,15 @@ public class GameManager : MonoBehaviour {
 			i2 = 1;
 			Star3.SetActive (true);
 		}
-		StoreTime -= TimeSincesLevelLoadHoa;
 		n = 1;
 		while (n <= 60) {
 			if (MenuManager.CheckStage == n) {
 				TempTime = PlayerPrefs.GetFloat ("STime" + n.ToString ());
+				PlayerPrefs.SetInt ("TStar", PlayerPrefs.GetInt ("TStar") - PlayerPrefs.GetInt ("SStar" + n.ToString ()));
 				if (PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= i) {
 					PlayerPrefs.SetInt ("SStar" + n.ToString (), i);
 				}
-				if (i2 == 1) {
+				if (i2 == 1 && PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= i) {
 					PlayerPrefs.SetInt ("SStar" + n.ToString (), PlayerPrefs.GetInt ("SStar" + n.ToString ()) + 1);
 				}
 				// The stored time is replaced when it is zero, meaning not yet set, or when the

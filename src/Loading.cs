@@ -27,11 +27,10 @@ DownLoadinBar.SetActive(false);
 LoadingPanel.SetActive(false);
 	yield return new WaitForSeconds (2f);
 	SplashImage.SetActive(false);
-	// "PP" is set to 1 as soon as the panel is first shown, so the notice appears only on the
-	// first launch even if the app closes before it is accepted.
+	// "PP" is set to 1 only when the notice is accepted with OK, so it shows again on every
+	// launch until then.
 	if (PlayerPrefs.GetInt ("PP") != 1) {
 		PrivacyPanel.SetActive (true);
-		PlayerPrefs.SetInt ("PP", 1);
 	} else {
 		PrivacyPanel.SetActive (false);
 		LoadingPanel.SetActive (true);
@@ -47,6 +46,7 @@ StartCoroutine (LoadGame ());
 IEnumerator LoadGame()
 {
 	PrivacyPanel.SetActive(false);
+	PlayerPrefs.SetInt ("PP", 1);
 	LoadingPanel.SetActive(true);
 	yield return new WaitForSeconds (2f);
 	TapButton.SetActive(true);

@@ -347,8 +347,8 @@ public class MenuManager : MonoBehaviour
                 T3 = T3 + 1;
         }
 
-        // The slider always opens at 0.2. The saved "AS" value is not read back here.
-        AudioSlider.value = 0.2f;
+        // The slider opens at the saved "AS" volume, or at 0.2 before one is saved.
+        AudioSlider.value = PlayerPrefs.GetFloat("AS", 0.2f);
         MenuSound.volume = AudioSlider.value;
         ChangingGraphicsLoadingPanel.SetActive(false);
 
@@ -509,7 +509,7 @@ public class MenuManager : MonoBehaviour
     }
 
     /// <summary>
-    /// Same timing as ShowHigherQuality, but after LowerQuality has stored the decreased CQ.
+    /// Same timing as ShowHigherQuality, but after LowerQuality has stored the increased CQ.
     /// </summary>
     IEnumerator ShowLowerQuality()
     {
@@ -607,25 +607,25 @@ public class MenuManager : MonoBehaviour
 
     public void HigherQuality()
     {
-        // CQ stays within 0..2. HigherQuality moves it up toward 2, which the mapping above shows
-        // as Low.
-        if (PlayerPrefs.GetInt("CQ") < 2)
+        // CQ stays within 0..2. HigherQuality moves it down toward 0, which the mapping above
+        // shows as High.
+        if (PlayerPrefs.GetInt("CQ") > 0)
         {
             ChangingGraphicsLoadingPanel.SetActive(true);
             StartCoroutine(ShowHigherQuality());
             // CQ is stored after the coroutine starts, but before the coroutine's first read,
             // which comes after its 0.5 s wait.
-            PlayerPrefs.SetInt("CQ", PlayerPrefs.GetInt("CQ") + 1);
+            PlayerPrefs.SetInt("CQ", PlayerPrefs.GetInt("CQ") - 1);
         }
     }
     public void LowerQuality()
     {
-        // CQ never goes below 0.
-        if (PlayerPrefs.GetInt("CQ") > 0)
+        // CQ never goes above 2.
+        if (PlayerPrefs.GetInt("CQ") < 2)
         {
             ChangingGraphicsLoadingPanel.SetActive(true);
             StartCoroutine(ShowLowerQuality());
-            PlayerPrefs.SetInt("CQ", PlayerPrefs.GetInt("CQ") - 1);
+            PlayerPrefs.SetInt("CQ", PlayerPrefs.GetInt("CQ") + 1);
         }
     }
 

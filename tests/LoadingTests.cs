@@ -13,6 +13,10 @@ public class LoadingTests : GameTest
         Wait(2.1f);
         Assert.False(Active("SplashImage"));
         Assert.True(Active("PrivacyPanel"));
+        // Closed without OK, the notice comes back on the next launch.
+        Launch(0);
+        Wait(2.1f);
+        Assert.True(Active("PrivacyPanel"));
         Assert.False(Object("OkButton").GetComponent<Button>().interactable);
         Find<Loading>().CheckBox.isOn = true;
         Wait(0.02f);

@@ -182,9 +182,9 @@ public class MenuTests : GameTest
         Launch(1);
         MenuManager menu = Find<MenuManager>();
         Assert.Equal("High", menu.QualityText.text);
-        menu.LowerQuality();
-        Assert.False(Active("ChangingGraphicsLoadingPanel"));
         menu.HigherQuality();
+        Assert.False(Active("ChangingGraphicsLoadingPanel"));
+        menu.LowerQuality();
         Assert.True(Active("ChangingGraphicsLoadingPanel"));
         Assert.Equal(1, PlayerPrefs.GetInt("CQ"));
         Wait(0.6f);
@@ -192,7 +192,7 @@ public class MenuTests : GameTest
         Assert.Equal(3, QualitySettings.GetQualityLevel());
         Wait(1);
         Assert.False(Active("ChangingGraphicsLoadingPanel"));
-        menu.LowerQuality();
+        menu.HigherQuality();
         Wait(0.6f);
         Assert.Equal("High", menu.QualityText.text);
         Assert.Equal(5, QualitySettings.GetQualityLevel());

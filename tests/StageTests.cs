@@ -100,6 +100,8 @@ public class StageTests : GameTest
         Wait(6);
         Assert.True(Active("CompletePanel"));
         Assert.Equal(2, PlayerPrefs.GetInt("SStar2"));
+        // The time on the prompt is not run time.
+        Assert.InRange(PlayerPrefs.GetFloat("STime2"), 0.01f, 0.5f);
         Assert.Equal(70, PlayerPrefs.GetInt("Coins"));
 
         game.MainMenu();
@@ -201,6 +203,9 @@ public class StageTests : GameTest
         Assert.Equal(300, Object("Bike").transform.position.x);
         Assert.Equal(0, Motorcycle_Controller.CheckCheckPoint);
         Assert.False(Active("SaveMePanel"));
+        // The timer goes on from the run time at the crash.
+        Wait(1);
+        Assert.InRange(float.Parse(Find<GameManager>().PlayTime.text), 1, 1.2f);
 
         // The one retry is used up: the next crash goes straight to the fail panel.
         Touch("BodyTrigger", "Ground");
@@ -236,6 +241,14 @@ public class StageTests : GameTest
         x = bike.position.x;
         Wait(0.2f);
         Assert.InRange(bike.position.x - x, 0.2f * 59, 0.2f * 61);
+
+        // The bar running empty ends the nitro on all four bikes, as letting go does.
+        game.BoostUpSpeed();
+        Wait(6);
+        Assert.DoesNotContain(new[] { game.Nitro, game.Nitro2, game.Nitro3, game.Nitro4 }, n => n.activeSelf);
+        Assert.Equal(60, Motorcycle_Controller.ChangeSpeed);
+        game.NormalSpeed();
+        Assert.Equal(60, Motorcycle_Controller.ChangeSpeed);
     }
 
     [Fact]
@@ -285,12 +298,25 @@ public class StageTests : GameTest
         Assert.True(Find<GameManager>().Star3.activeSelf);
         Assert.Equal(3, PlayerPrefs.GetInt("SStar1"));
         Assert.Equal(85, PlayerPrefs.GetInt("Coins"));
+        float best = PlayerPrefs.GetFloat("STime1");
+        Assert.Equal(float.Parse(Find<GameManager>().PlayTime.text), best, 2);
+
+        // A slower replay with the same stars keeps the stars, the total and the best time.
+        Stage(1);
+        Host.Turn(Object("Bike"), 360);
+        Wait(1);
+        Touch("BodyTrigger", "Finish");
+        Wait(9);
+        Assert.Equal(3, PlayerPrefs.GetInt("SStar1"));
+        Assert.Equal(3, PlayerPrefs.GetInt("TStar"));
+        Assert.Equal(best, PlayerPrefs.GetFloat("STime1"));
     }
 
     [Fact]
     public void Job23_TutorialHintsStopTime()
     {
-        Stage(61);
+        Stage(61, 3);
+        Assert.Single(Find<GameManager>().Worlds, w => w.activeSelf);
         Tutorial tutorial = Find<Tutorial>();
         Assert.True(Active("TutorialPanel"));
         Assert.True(tutorial.Hand[0].activeSelf);

@@ -155,10 +155,10 @@ namespace UnityEngine
             return values.TryGetValue(key, out value) && value is int ? (int)value : 0;
         }
 
-        public static float GetFloat(string key)
+        public static float GetFloat(string key, float defaultValue = 0)
         {
             object value;
-            return values.TryGetValue(key, out value) && value is float ? (float)value : 0;
+            return values.TryGetValue(key, out value) && value is float ? (float)value : defaultValue;
         }
 
         public static string GetString(string key)
