@@ -82,13 +82,13 @@ public class GameManager : MonoBehaviour {
 	
 	public Image SaveMeLoadingImage;
 	
-	int i2;
+	int ScoreStar;
 	public int CustomAdOrHayezapFromRemote=0;//0=custom ad panel, else Heyzap
 	float CheckPointTime;
 
 	float TempTime;
-	int m;
-	int i=1;
+	int RewardCoins;
+	int StarCount=1;
 
 	/// <summary>
 	/// Removes banners a short moment after the scene starts.
@@ -529,14 +529,14 @@ public class GameManager : MonoBehaviour {
 		if(MenuManager.CheckIfNotDieEvenOnce==0)
 		{
 			Star2.SetActive(true);
-			// i is a field that starts at 1: one base star, plus one if the player never died on
-			// this stage. i2 marks an extra star for a positive score.
-			i++;
+			// StarCount starts at 1: one base star, plus one if the player never died on this stage.
+			// ScoreStar marks an extra star for a positive score.
+			StarCount++;
 		}
 
 		if(Motorcycle_Controller.score>0)
 		{
-			i2=1;
+			ScoreStar=1;
 			Star3.SetActive(true);
 		}
 		n=1;
@@ -544,13 +544,13 @@ public class GameManager : MonoBehaviour {
 			if (MenuManager.CheckStage==n) {
 				TempTime = PlayerPrefs.GetFloat ("STime"+n.ToString());
 				PlayerPrefs.SetInt("TStar",PlayerPrefs.GetInt("TStar") - PlayerPrefs.GetInt("SStar"+n.ToString ()));
-				// The saved star count only rises to i, never falls. The score star is then added
-				// when this run's i + 1 beats the saved value.
-				if(PlayerPrefs.GetInt("SStar"+n.ToString ())<=i)
+				// The saved star count only rises to StarCount, never falls. The score star is then
+				// added when this run's StarCount + 1 beats the saved value.
+				if(PlayerPrefs.GetInt("SStar"+n.ToString ())<=StarCount)
 				{
-					PlayerPrefs.SetInt("SStar"+n.ToString (),i);
+					PlayerPrefs.SetInt("SStar"+n.ToString (),StarCount);
 				}
-				if(i2==1 && PlayerPrefs.GetInt("SStar"+n.ToString ())<=i)
+				if(ScoreStar==1 && PlayerPrefs.GetInt("SStar"+n.ToString ())<=StarCount)
 				{
 					PlayerPrefs.SetInt("SStar"+n.ToString (),PlayerPrefs.GetInt("SStar"+n.ToString ()) + 1);
 				}
@@ -584,25 +584,25 @@ public class GameManager : MonoBehaviour {
 		yield return new WaitForSeconds (1f);
 		// Reward is 50 coins for one star, 70 for two, and 15 more with the score star. For
 		// example, no death and a positive score give 85.
-		if(i==1){
-			m = 50;}
-		else if(i==2){
-			m = 70;}
-		if(i2==1){
-			m = m + 15;}
+		if(StarCount==1){
+			RewardCoins = 50;}
+		else if(StarCount==2){
+			RewardCoins = 70;}
+		if(ScoreStar==1){
+			RewardCoins = RewardCoins + 15;}
 
-		PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt ("Coins") + m);
+		PlayerPrefs.SetInt("Coins",PlayerPrefs.GetInt ("Coins") + RewardCoins);
 
 			
 			CoinSound.SetActive(false);
 			CoinSound.SetActive(true);
-			// The label counts 0 to 20 for effect, then shows the real reward m.
+			// The label counts 0 to 20 for effect, then shows the real reward.
 			for (int c=0; c <= 20; c++) {
 				CoinsText.text="Coins               " + c;
 				yield return new WaitForSeconds (0.01f);
 			}
 			CoinSound.SetActive(false);
-		CoinsText.text="Coins               " + m;
+		CoinsText.text="Coins               " + RewardCoins;
 		}
 		
 		// CheckComplete counts completions in a row; a fail resets it, and a completion resets
@@ -1064,11 +1064,11 @@ public class GameManager : MonoBehaviour {
 		n = 1;
 		if (MenuManager.CheckIfNotDieEvenOnce == 0) {
 			Star2.SetActive (true);
-			i++;
+			StarCount++;
 		}
 		
 		if (Motorcycle_Controller.score > 0) {
-			i2 = 1;
+			ScoreStar = 1;
 			Star3.SetActive (true);
 		}
 		n = 1;
@@ -1076,10 +1076,10 @@ public class GameManager : MonoBehaviour {
 			if (MenuManager.CheckStage == n) {
 				TempTime = PlayerPrefs.GetFloat ("STime" + n.ToString ());
 				PlayerPrefs.SetInt ("TStar", PlayerPrefs.GetInt ("TStar") - PlayerPrefs.GetInt ("SStar" + n.ToString ()));
-				if (PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= i) {
-					PlayerPrefs.SetInt ("SStar" + n.ToString (), i);
+				if (PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= StarCount) {
+					PlayerPrefs.SetInt ("SStar" + n.ToString (), StarCount);
 				}
-				if (i2 == 1 && PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= i) {
+				if (ScoreStar == 1 && PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= StarCount) {
 					PlayerPrefs.SetInt ("SStar" + n.ToString (), PlayerPrefs.GetInt ("SStar" + n.ToString ()) + 1);
 				}
 				// The stored time is replaced when it is zero, meaning not yet set, or when the
@@ -1101,15 +1101,15 @@ public class GameManager : MonoBehaviour {
 		Time.timeScale = 0.8f;
 		Stars.SetActive (true);
 		yield return new WaitForSeconds (1f);
-		if (i == 1) {
-			m = 50;
-		} else if (i == 2) {
-			m = 70;
+		if (StarCount == 1) {
+			RewardCoins = 50;
+		} else if (StarCount == 2) {
+			RewardCoins = 70;
 		}
-		if (i2 == 1) {
-			m = m + 15;
+		if (ScoreStar == 1) {
+			RewardCoins = RewardCoins + 15;
 		}
-		PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + m);
+		PlayerPrefs.SetInt ("Coins", PlayerPrefs.GetInt ("Coins") + RewardCoins);
 		for (int c=0; c <= 20; c++) {
 			CoinsText.text = "Coins               " + c;
 			// Toggling the AudioSource off and on replays the coin sound on each count step.
@@ -1117,7 +1117,7 @@ public class GameManager : MonoBehaviour {
 			CoinSound.GetComponent<AudioSource> ().enabled = true;
 			yield return new WaitForSeconds (0.01f);
 		}
-		CoinsText.text = "Coins               " + m;
+		CoinsText.text = "Coins               " + RewardCoins;
 	}
 	public void RateUs()
 	{
