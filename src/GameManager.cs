@@ -44,7 +44,7 @@ public class GameManager : MonoBehaviour {
 	public GameObject MainCamera;
 	public static float StoreTime;
 
-	float TimeSincesLevelLoadHoa=0;
+	float LevelLoadTime=0;
 	public Text EndTime;
 	public Text LastTime;
 	public Text BestTime;
@@ -115,15 +115,15 @@ public class GameManager : MonoBehaviour {
 		TotalCoins.text=PlayerPrefs.GetInt ("Coins").ToString ();
 		if(Checkpoint.CheckIfFirstCheckPointPicked==0)
 		{
-			TimeSincesLevelLoadHoa=Time.time;
+			LevelLoadTime=Time.time;
 		}
 		else{
-			TimeSincesLevelLoadHoa=Time.time;
+			LevelLoadTime=Time.time;
 			// StoreTime is static, so it survives the scene reload used for a checkpoint retry.
 			// These two lines reduce to CheckPointTime = StoreTime. For example, with Time.time
 			// 100 and StoreTime 40, the first line gives 60 and the second gives 100 - 60 = 40.
-			CheckPointTime=TimeSincesLevelLoadHoa-StoreTime;
-			CheckPointTime=TimeSincesLevelLoadHoa-CheckPointTime;
+			CheckPointTime=LevelLoadTime-StoreTime;
+			CheckPointTime=LevelLoadTime-CheckPointTime;
 		}
 		LoadingPanel.SetActive (false);
 		NetNot_Heghaa.SetActive (false);
@@ -417,7 +417,7 @@ public class GameManager : MonoBehaviour {
 			// run time at the crash, which StoreTime still holds.
 			if(Checkpoint.CheckFirstTimePlayed==1)
 			{
-				CheckPointTime=StoreTime+Time.time-TimeSincesLevelLoadHoa;
+				CheckPointTime=StoreTime+Time.time-LevelLoadTime;
 				PlayTime.text=CheckPointTime.ToString ("F2")+"";
 			}
 			else
@@ -426,7 +426,7 @@ public class GameManager : MonoBehaviour {
 				// The run timer stays hidden while the start panel is up.
 				if(!StartPanel.activeSelf )
 				{
-				PlayTime.text= (StoreTime-TimeSincesLevelLoadHoa).ToString("F2")+"";
+				PlayTime.text= (StoreTime-LevelLoadTime).ToString("F2")+"";
 				}
 			}
 		}
@@ -466,7 +466,7 @@ public class GameManager : MonoBehaviour {
 		}
 		else
 		{
-			StoreTime-=TimeSincesLevelLoadHoa;
+			StoreTime-=LevelLoadTime;
 		}
 		TutorialPanel.SetActive (false);
 		CheckIfNext=0;
@@ -660,7 +660,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	IEnumerator ShowSaveMe()
 	{
-		StoreTime -= TimeSincesLevelLoadHoa;
+		StoreTime -= LevelLoadTime;
 		yield return new WaitForSeconds (1f);
 		if(Checkpoint.CheckIfFirstCheckPointPicked == 1 && CheckTimeOfGameOver < NumOfTimeToStartFromCheckPoint)
 		{
