@@ -86,7 +86,6 @@ public class GameManager : MonoBehaviour {
 	public int CustomAdOrHayezapFromRemote=0;//0=custom ad panel, else Heyzap
 	float CheckPointTime;
 
-	float TempTime;
 	int RewardCoins;
 	int StarCount=1;
 
@@ -109,7 +108,7 @@ public class GameManager : MonoBehaviour {
 		StartCoroutine (LoadAdsFromStart ());
 
 		NetNotText.SetActive (false);
-		Analytics.CustomEvent ("LevelStart "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level").ToString()},{"Mode No ",PlayerPrefs.GetString ("World").ToString()}});
+		Analytics.CustomEvent ("LevelStart "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level")},{"Mode No ",PlayerPrefs.GetString ("World")}});
 		FinishTime=Random.Range (20.2f, 50.8f);
 		EndTime.text="Your Time          "+FinishTime.ToString("F2")+"";
 		TotalCoins.text=PlayerPrefs.GetInt ("Coins").ToString ();
@@ -149,7 +148,6 @@ public class GameManager : MonoBehaviour {
 		}
 		Star2.SetActive (false);
 		Star3.SetActive (false);
-		n=1;
 		n=1;
 		// Only stages 1 to 60 show a saved best time; the tutorial stage 61 leaves the label as
 		// is.
@@ -458,7 +456,7 @@ public class GameManager : MonoBehaviour {
 	/// </summary>
 	public IEnumerator ShowComplete()
 	{
-		Analytics.CustomEvent ("LevelComplete "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level").ToString()},{"Mode No ",PlayerPrefs.GetString ("World").ToString()}});
+		Analytics.CustomEvent ("LevelComplete "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level")},{"Mode No ",PlayerPrefs.GetString ("World")}});
 
 		if(Checkpoint.CheckFirstTimePlayed==1)
 		{
@@ -525,7 +523,6 @@ public class GameManager : MonoBehaviour {
 		}
 		else{
 	
-		n=1;
 		if(MenuManager.CheckIfNotDieEvenOnce==0)
 		{
 			Star2.SetActive(true);
@@ -542,7 +539,6 @@ public class GameManager : MonoBehaviour {
 		n=1;
 		while (n <=60) {
 			if (MenuManager.CheckStage==n) {
-				TempTime = PlayerPrefs.GetFloat ("STime"+n.ToString());
 				PlayerPrefs.SetInt("TStar",PlayerPrefs.GetInt("TStar") - PlayerPrefs.GetInt("SStar"+n.ToString ()));
 				// The saved star count only rises to StarCount, never falls. The score star is then
 				// added when this run's StarCount + 1 beats the saved value.
@@ -684,7 +680,7 @@ public class GameManager : MonoBehaviour {
 	
 	public IEnumerator ShowFail()
 	{
-		Analytics.CustomEvent ("LevelFail "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level").ToString()},{"Mode No ",PlayerPrefs.GetString ("World").ToString()}});
+		Analytics.CustomEvent ("LevelFail "+PlayerPrefs.GetString ("Level"),new Dictionary <string,object > { {"Level No ",PlayerPrefs.GetString ("Level")},{"Mode No ",PlayerPrefs.GetString ("World")}});
 		Nitro.SetActive(false);
 		Nitro2.SetActive(false);
 		Nitro3.SetActive(false);
@@ -1061,7 +1057,6 @@ public class GameManager : MonoBehaviour {
 	IEnumerator ShowCompletePanel_FromRateUsFunction()
 	{
 
-		n = 1;
 		if (MenuManager.CheckIfNotDieEvenOnce == 0) {
 			Star2.SetActive (true);
 			StarCount++;
@@ -1074,7 +1069,6 @@ public class GameManager : MonoBehaviour {
 		n = 1;
 		while (n <= 60) {
 			if (MenuManager.CheckStage == n) {
-				TempTime = PlayerPrefs.GetFloat ("STime" + n.ToString ());
 				PlayerPrefs.SetInt ("TStar", PlayerPrefs.GetInt ("TStar") - PlayerPrefs.GetInt ("SStar" + n.ToString ()));
 				if (PlayerPrefs.GetInt ("SStar" + n.ToString ()) <= StarCount) {
 					PlayerPrefs.SetInt ("SStar" + n.ToString (), StarCount);
@@ -1086,9 +1080,6 @@ public class GameManager : MonoBehaviour {
 				// new time is not slower.
 				if (PlayerPrefs.GetFloat ("STime" + n.ToString ()) >= StoreTime || PlayerPrefs.GetFloat ("STime" + n.ToString ()) == 0) {
 					PlayerPrefs.SetFloat ("STime" + n.ToString (), StoreTime);
-				}
-				if (TempTime == 0) {
-					TempTime = StoreTime;
 				}
 				LastTime.text = "Best Time          " + (FinishTime - UnityEngine.Random.Range (2, 7)).ToString ("F2") + "";
 				PlayerPrefs.SetInt ("TStar", PlayerPrefs.GetInt ("TStar") + PlayerPrefs.GetInt ("SStar" + n.ToString ()));
