@@ -61,8 +61,8 @@ public class MenuManager : MonoBehaviour
     public GameObject Back2, Back3;
     public Animator ManCameraAnim;
 
-    public static int Temp1 = 0;
-    public static int Temp2 = 0;
+    public static int AppliedLevelFromRemote = 0;
+    public static int AppliedBikeFromRemote = 0;
 
     public int UnlockLevelFromRemote = 0;
     public int UnlocBikeFromRemote = 0;
@@ -558,10 +558,10 @@ public class MenuManager : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // Temp1 and Temp2 are static and keep their values across scene loads. The unlock write
-        // therefore happens only when a remote value changes, not on every frame or every menu
-        // load.
-        if (Temp1 != UnlockLevelFromRemote || Temp2 != UnlocBikeFromRemote)
+        // The applied values are static and keep their values across scene loads. The unlock
+        // write therefore happens only when a remote value changes, not on every frame or every
+        // menu load.
+        if (AppliedLevelFromRemote != UnlockLevelFromRemote || AppliedBikeFromRemote != UnlocBikeFromRemote)
         {
             // Writes the level key for whatever UnlockLevelFromRemote holds, including its
             // starting value of 0.
@@ -580,8 +580,8 @@ public class MenuManager : MonoBehaviour
             {
                 PlayerPrefs.SetInt("Unlock4", 1);
             }
-            Temp1 = UnlockLevelFromRemote;
-            Temp2 = UnlocBikeFromRemote;
+            AppliedLevelFromRemote = UnlockLevelFromRemote;
+            AppliedBikeFromRemote = UnlocBikeFromRemote;
         }
 
         // Raises the frame rate to at least 50 and never lowers a higher setting.
@@ -1246,34 +1246,34 @@ public class MenuManager : MonoBehaviour
 
     public void ShowTips()
     {
-        // The upper bound is exclusive, so Day ranges over 0..4.
-        int Day = UnityEngine.Random.Range(0, 5);
+        // The upper bound is exclusive, so Tip ranges over 0..4.
+        int Tip = UnityEngine.Random.Range(0, 5);
         // Switching the text object off and on restarts any animation or component that runs on
         // enable.
         TipsText.gameObject.SetActive(false);
         TipsText.gameObject.SetActive(true);
 
-        if (Day == 0)
+        if (Tip == 0)
         {
             TipsText.text = "Most of the time when View gets far away, then you need to increase your Speed";
         }
-        else if (Day == 1)
+        else if (Tip == 1)
         {
             TipsText.text = "Drive slow and carefully when view is close to the bike";
         }
-        else if (Day == 2)
+        else if (Tip == 2)
         {
             TipsText.text = "When you are in air then try to land on both wheels or on the back wheel of your bike";
         }
-        else if (Day == 3)
+        else if (Tip == 3)
         {
             TipsText.text = "If there is no obstacle in the way, then you need to increase your Speed";
         }
-        else if (Day == 4)
+        else if (Tip == 4)
         {
             TipsText.text = "Avoid Falling on front wheel from air";
         }
-        else if (Day == 5)
+        else if (Tip == 5)
         {
             TipsText.text = "Most of the time when View gets far away, then you need to increase your Speed";
         }
