@@ -65,7 +65,7 @@ public class MenuManager2 : MonoBehaviour {
         if (success)
         {
             SignInButton.SetActive(false);
-            UserName.text = string.Empty + Social.localUser.userName;
+            UserName.text = Social.localUser.userName;
         }
         else
         {
