@@ -689,9 +689,10 @@ public class GameManager : MonoBehaviour {
 		GamePnale.SetActive (false);
 
 		// The slider starts full at the total distance and steps down 5 units every 0.03 s until
-		// it reaches the covered distance. The percentage is 100 minus covered over total. For
-		// example, 200 covered of 500 gives 100 - 40 = 60 %. A zero StoreDistance makes the float
-		// division give infinity or NaN rather than throw.
+		// it reaches the distance still to go (TeyShudaFasla, the progress slider's value). The
+		// percentage is the share covered: 100 minus remaining over total. For example, 200 left
+		// of 500 gives 100 - 40 = 60 %. A zero StoreDistance makes the float division give
+		// infinity or NaN rather than throw.
 		FailSlider.GetComponent<Slider> ().maxValue=FindDistance.StoreDistance;
 		FailSlider.GetComponent<Slider> ().value=FindDistance.StoreDistance;
 		float PercentFaslaTeyKiya=100f - ((FindDistance.TeyShudaFasla*100f)/FindDistance.StoreDistance);
